@@ -1,0 +1,113 @@
+// Stand-in for Xamarin.Forms.Platform.Android: Forms.Init, FormsAppCompatActivity and the platform
+// services of Xamarin.Forms. No Android view is drawn: the pages that the app shows, its alerts
+// (answered with their cancel button) and the URIs it opens are printed.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using Xamarin.Forms.Internals;
+
+namespace Xamarin.Forms
+{
+	public static class Forms
+	{
+		static readonly object alerts = new object ();
+
+		public static global::Android.Content.Context Context { get; private set; }
+
+		public static void Init (global::Android.Content.Context activity, global::Android.OS.Bundle bundle)
+		{
+			Context = activity;
+			Device.PlatformServices = new Platform.Android.PlatformServices (Device.Android);
+			DependencyService.Register<ISystemResourcesProvider, Platform.Android.SystemResourcesProvider> ();
+			MessagingCenter.Unsubscribe<Page, AlertArguments> (alerts, Page.AlertSignalName);
+			MessagingCenter.Subscribe<Page, AlertArguments> (alerts, Page.AlertSignalName, (page, alert) => {
+				Console.WriteLine ("alert: {0}: {1} [{2}]", alert.Title, alert.Message, alert.Cancel);
+				alert.SetResult (false);
+			});
+		}
+	}
+}
+
+namespace Xamarin.Forms.Platform.Android
+{
+	public class FormsAppCompatActivity : global::Android.App.Activity
+	{
+		public int TabLayoutResource { get; set; }
+		public int ToolbarResource { get; set; }
+
+		protected void LoadApplication (Application application)
+		{
+			application.ModalPushed += (sender, e) => Show ("page", e.Modal);
+			application.ModalPopped += (sender, e) => Console.WriteLine ("page closed: " + e.Modal.GetType ().Name);
+			Show ("app", application.MainPage);
+			foreach (Page modal in application.MainPage.Navigation.ModalStack)
+				Show ("page", modal);
+		}
+
+		static void Show (string what, Page page)
+		{
+			Enable (page);
+			string tabs = page is TabbedPage tabbed ? " with tabs " + string.Join (", ", tabbed.Children.Select (child => child.Title)) : "";
+			Console.WriteLine ("{0}: {1}{2}", what, page.GetType ().Name, tabs);
+		}
+
+		// A page that a renderer shows is platform enabled: its alerts reach the platform.
+		static void Enable (Page page)
+		{
+			page.IsPlatformEnabled = true;
+			foreach (Page child in ((IElementController) page).LogicalChildren.OfType<Page> ())
+				Enable (child);
+		}
+	}
+
+	public class SystemResourcesProvider : ISystemResourcesProvider
+	{
+		public IResourceDictionary GetSystemResources () => new ResourceDictionary ();
+	}
+
+	public class PlatformServices : IPlatformServices
+	{
+		public PlatformServices (string runtimePlatform)
+		{
+			RuntimePlatform = runtimePlatform;
+		}
+
+		public string RuntimePlatform { get; }
+
+		public bool IsInvokeRequired => false;
+
+		public OSAppTheme RequestedTheme => OSAppTheme.Unspecified;
+
+		// There is one thread: what is meant for the main thread runs at once.
+		public void BeginInvokeOnMainThread (Action action) => action ();
+
+		public Assembly[] GetAssemblies () => AppDomain.CurrentDomain.GetAssemblies ();
+
+		public void OpenUriAction (Uri uri) => Console.WriteLine ("open URI: " + uri);
+
+		public SizeRequest GetNativeSize (VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest (Size.Zero);
+
+		public double GetNamedSize (NamedSize size, Type targetElementType, bool useOldSizes) => 14;
+
+		public Color GetNamedColor (string name) => Color.Default;
+
+		public void QuitApplication ()
+		{
+		}
+
+		public Ticker CreateTicker () => throw new NotSupportedException ("Nothing is animated here.");
+
+		public string GetHash (string input) => throw new NotSupportedException ();
+
+		public string GetMD5Hash (string input) => throw new NotSupportedException ();
+
+		public Task<Stream> GetStreamAsync (Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException ("Nothing is downloaded here.");
+
+		public IIsolatedStorageFile GetUserStoreForApplication () => throw new NotSupportedException ();
+
+		public void StartTimer (TimeSpan interval, Func<bool> callback) => throw new NotSupportedException ("No timer runs here.");
+	}
+}
