@@ -6,9 +6,10 @@ using Android.Widget;
 using PerformVE.Droid;
 
 using Xamarin.Forms;
-using Constants;
+using static PerformVE.Constants;
 using System.IO;
 
+[assembly: Xamarin.Forms.Dependency (typeof (Midi_Android))]
 namespace PerformVE.Droid
 {
 	public class Midi_Android : Java.Lang.Object, Midi, IMidiEvents, IMidiConnectionEvents
