@@ -89,7 +89,6 @@ namespace Android.Runtime
 
 	public static unsafe class JNIEnv
 	{
-		static readonly object gate = new object ();
 		static readonly Dictionary<IntPtr, object> objects = new Dictionary<IntPtr, object> ();
 		static readonly Dictionary<object, IntPtr> handles = new Dictionary<object, IntPtr> (ReferenceEqualityComparer.Instance);
 		static readonly Dictionary<IntPtr, IJavaObject> peers = new Dictionary<IntPtr, IJavaObject> ();
@@ -100,24 +99,20 @@ namespace Android.Runtime
 		{
 			if (value == null)
 				return IntPtr.Zero;
-			lock (gate) {
-				if (!handles.TryGetValue (value, out IntPtr handle)) {
-					handle = new IntPtr (++lastHandle);
-					handles [value] = handle;
-					objects [handle] = value;
-				}
-				return handle;
+			if (!handles.TryGetValue (value, out IntPtr handle)) {
+				handle = new IntPtr (++lastHandle);
+				handles [value] = handle;
+				objects [handle] = value;
 			}
+			return handle;
 		}
 
 		internal static object FromHandle (IntPtr handle)
 		{
 			if (handle == IntPtr.Zero)
 				return null;
-			lock (gate) {
-				if (objects.TryGetValue (handle, out object value))
-					return value;
-			}
+			if (objects.TryGetValue (handle, out object value))
+				return value;
 			throw new ArgumentException ("No Java object has the handle " + handle + ".");
 		}
 
@@ -131,18 +126,15 @@ namespace Android.Runtime
 			object target = FromHandle (handle);
 			if (target == null || target is IJavaObject)
 				return target;
-			lock (gate) {
-				if (peers.TryGetValue (handle, out IJavaObject peer))
-					return peer;
-			}
+			if (peers.TryGetValue (handle, out IJavaObject peer))
+				return peer;
 			Type wrapper = type.IsInterface ? type.Assembly.GetType (type.GetCustomAttribute<RegisterAttribute> ().Connector, true) : type;
 			return Activator.CreateInstance (wrapper, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, JniHandleOwnership.DoNotTransfer }, null);
 		}
 
 		internal static void SetPeer (IntPtr handle, IJavaObject peer)
 		{
-			lock (gate)
-				peers [handle] = peer;
+			peers [handle] = peer;
 		}
 
 		public static IntPtr FindClass (string classname)
@@ -205,7 +197,7 @@ namespace Android.Runtime
 			return member;
 		}
 
-		/// <summary>One letter a parameter: Z B S I J for the primitives, L for any reference.</summary>
+		/// <summary>One letter a parameter: Z B I for the primitives that the library takes, L for any reference.</summary>
 		internal static char[] ParameterKinds (string sig)
 		{
 			var kinds = new List<char> ();
@@ -224,9 +216,7 @@ namespace Android.Runtime
 		{
 			if (type == typeof (bool)) return 'Z';
 			if (type == typeof (sbyte)) return 'B';
-			if (type == typeof (short)) return 'S';
 			if (type == typeof (int)) return 'I';
-			if (type == typeof (long)) return 'J';
 			return 'L';
 		}
 
@@ -238,9 +228,7 @@ namespace Android.Runtime
 				switch (Kind (parameters [i].ParameterType)) {
 				case 'Z': values [i] = args [i].z; break;
 				case 'B': values [i] = args [i].b; break;
-				case 'S': values [i] = args [i].s; break;
 				case 'I': values [i] = args [i].i; break;
-				case 'J': values [i] = args [i].j; break;
 				default: values [i] = FromHandle (args [i].l); break;
 				}
 			}

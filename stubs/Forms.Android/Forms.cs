@@ -88,26 +88,27 @@ namespace Xamarin.Forms.Platform.Android
 
 		public void OpenUriAction (Uri uri) => Console.WriteLine ("open URI: " + uri);
 
-		public SizeRequest GetNativeSize (VisualElement view, double widthConstraint, double heightConstraint) => new SizeRequest (Size.Zero);
-
-		public double GetNamedSize (NamedSize size, Type targetElementType, bool useOldSizes) => 14;
-
-		public Color GetNamedColor (string name) => Color.Default;
-
 		public void QuitApplication ()
 		{
 		}
 
-		public Ticker CreateTicker () => throw new NotSupportedException ("Nothing is animated here.");
+		// No view is measured, drawn or animated, and nothing is downloaded or stored through these.
+		public SizeRequest GetNativeSize (VisualElement view, double widthConstraint, double heightConstraint) => throw new NotSupportedException ();
+
+		public double GetNamedSize (NamedSize size, Type targetElementType, bool useOldSizes) => throw new NotSupportedException ();
+
+		public Color GetNamedColor (string name) => throw new NotSupportedException ();
+
+		public Ticker CreateTicker () => throw new NotSupportedException ();
+
+		public void StartTimer (TimeSpan interval, Func<bool> callback) => throw new NotSupportedException ();
 
 		public string GetHash (string input) => throw new NotSupportedException ();
 
 		public string GetMD5Hash (string input) => throw new NotSupportedException ();
 
-		public Task<Stream> GetStreamAsync (Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException ("Nothing is downloaded here.");
+		public Task<Stream> GetStreamAsync (Uri uri, CancellationToken cancellationToken) => throw new NotSupportedException ();
 
 		public IIsolatedStorageFile GetUserStoreForApplication () => throw new NotSupportedException ();
-
-		public void StartTimer (TimeSpan interval, Func<bool> callback) => throw new NotSupportedException ("No timer runs here.");
 	}
 }

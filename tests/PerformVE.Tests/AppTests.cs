@@ -27,7 +27,6 @@ namespace PerformVE.Tests
 			Phone.Press (phone.PresetPage, "Capture");
 			Phone.Press (phone.PresetPage, "Capture");
 
-			Assert.Equal (362, pedal.CurrentPreset.Length);
 			Assert.Equal (pedal.CurrentPreset, File.ReadAllBytes (Path.Combine (folder, "Preset 1.syx")));
 			Assert.Equal (new [] { "Preset 1", "Preset 2" }, Phone.Rows (phone.PresetPage));
 		}

@@ -128,10 +128,14 @@ namespace PerformVE.Tests
 			MainActivity activity = phone.Device.Create<MainActivity> ();
 			phone.Device.Start (activity);
 			phone.Device.Location.LastKnownLocation = new Location (LocationManager.GpsProvider) { Latitude = 55.5, Longitude = 12.25 };
-			DependencyService.Get<FlurryAnalytics> ().analyticsGeolocation ("Test", "Here");
+			var table = (TableView) ((TablePage) ((NavigationPage) phone.Tabs.Children [1]).RootPage).Content;
+			Phone.Tap (table, table.Root.Single () [0]);
 			phone.Device.Stop (activity);
 
-			Assert.Equal (new [] { "init YOUR_FLURRY_API_KEY", "event Start Up:  First Launch Location = unknown", "event Start Up: Location = unknown", "session start", "event Test: Here = 55.5,12.25", "session end" }, FlurryAgent.Log);
+			Assert.Equal (new [] {
+				"init YOUR_FLURRY_API_KEY", "event Start Up:  First Launch Location = unknown", "event Start Up: Location = unknown",
+				"session start", "event Info Table: Selected = FAQ", "event Info Table: Location = 55.5,12.25", "session end",
+			}, FlurryAgent.Log);
 		}
 
 		[Fact]
