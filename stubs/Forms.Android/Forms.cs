@@ -2,6 +2,7 @@
 // services of Xamarin.Forms. No Android view is drawn: the pages that the app shows, its alerts
 // (answered with their cancel button) and the URIs it opens are printed.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -51,7 +52,19 @@ namespace Xamarin.Forms.Platform.Android
 		{
 			Enable (page);
 			string tabs = page is TabbedPage tabbed ? " with tabs " + string.Join (", ", tabbed.Children.Select (child => child.Title)) : "";
-			Console.WriteLine ("{0}: {1}{2}", what, page.GetType ().Name, tabs);
+			string images = string.Join (", ", Images (page));
+			Console.WriteLine ("{0}: {1}{2}{3}", what, page.GetType ().Name, tabs, images == "" ? "" : " showing " + images);
+		}
+
+		// The image files of a page's own views.
+		static IEnumerable<string> Images (Element element)
+		{
+			foreach (Element child in ((IElementController) element).LogicalChildren.Where (child => !(child is Page))) {
+				if (child is Image image && image.Source is FileImageSource file)
+					yield return file.File;
+				foreach (string inner in Images (child))
+					yield return inner;
+			}
 		}
 
 		// A page that a renderer shows is platform enabled: its alerts reach the platform.
