@@ -44,13 +44,13 @@ namespace PerformVE.Droid
                         Console.WriteLine("case IncompatibleVersion");
                         Xamarin.Forms.MessagingCenter.Send(this, "Response", Constants.NotificationMessages.IncompatibleVersion);
                         break;
-                    case 5:
+                    case 6:
                         Console.WriteLine("case ChecksumFailed");
                         Xamarin.Forms.MessagingCenter.Send(this, "Response", Constants.NotificationMessages.checksumFailed);
                         break;
-                    // Codes 6 to 8 and every other unlisted value fall through to Invalid along
+                    // Codes 5, 7 and every other unlisted value fall through to Invalid along
                     // with anything unknown.
-                    case 9:
+                    case 8:
                         Console.WriteLine("case OutOfSyncError");
                         Xamarin.Forms.MessagingCenter.Send(this, "Response", Constants.NotificationMessages.outOfSyncError);
                         break;
