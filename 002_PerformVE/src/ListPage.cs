@@ -56,7 +56,7 @@ namespace PerformVE
 		public void reloadData ()
 		{
 			presets.Clear ();
-			foreach (string path in Directory.GetFiles (folder, "*.syx").OrderBy (path => path)) {
+			foreach (string path in Directory.GetFiles (folder).Where (path => string.Equals (Path.GetExtension (path), ".syx", StringComparison.OrdinalIgnoreCase)).OrderBy (path => path)) {
 				var cell = new TextCell { Text = Path.GetFileNameWithoutExtension (path) };
 				cell.Tapped += (sender, e) => sendPreset (path);
 				presets.Add (cell);

@@ -105,19 +105,19 @@ namespace PerformVE.Tests
 		{
 			string picked = Path.Combine (phone.Personal, "picked");
 			Directory.CreateDirectory (picked);
-			File.WriteAllBytes (Path.Combine (picked, "Live.syx"), new byte [] { 0xF0, 0x01, 0xF7 });
+			File.WriteAllBytes (Path.Combine (picked, "Live.SYX"), new byte [] { 0xF0, 0x01, 0xF7 });
 			File.WriteAllText (Path.Combine (picked, "notes.txt"), "not a preset");
 			MainActivity activity = phone.Launch ();
 
 			Phone.Press (phone.PresetPage, "Import");
-			phone.Device.AnswerWithFile (activity, Path.Combine (picked, "Live.syx"));
+			phone.Device.AnswerWithFile (activity, Path.Combine (picked, "Live.SYX"));
 			Phone.Press (phone.PresetPage, "Import");
 			phone.Device.AnswerWithFile (activity, Path.Combine (picked, "notes.txt"));
 			Phone.Press (phone.PresetPage, "Import");
 			phone.Device.AnswerWithCancel (activity);
 
 			Assert.Equal (new [] { "Live" }, Phone.Rows (phone.PresetPage));
-			Assert.Equal (new byte [] { 0xF0, 0x01, 0xF7 }, File.ReadAllBytes (Path.Combine (phone.Personal, "Preset", "Live.syx")));
+			Assert.Equal (new byte [] { 0xF0, 0x01, 0xF7 }, File.ReadAllBytes (Path.Combine (phone.Personal, "Preset", "Live.SYX")));
 			Assert.Contains ("alert: Import: Incompatible file type. Must be a preset .syx file [OK]", phone.Output);
 			Assert.Single (Directory.GetFiles (Path.Combine (phone.Personal, "Preset")));
 		}
@@ -166,7 +166,7 @@ namespace PerformVE.Tests
 			MessagingCenter.Subscribe<DeviceReceivedPreset, Constants.NotificationMessages> (this, "Response", (sender, notification) => notifications.Add (notification));
 			var handler = new DeviceReceivedPreset ();
 
-			foreach (int code in new [] { 1, 2, 3, 4, 5, 9, 7 })
+			foreach (int code in new [] { 1, 2, 3, 4, 6, 8, 7 })
 				handler.OnMessageResponseMethod (Data (0x00, 0x01, 0x38, 0x7F, 0x75, 0x34, code, 0x00, 0x00), 9);
 			handler.OnMessageResponseMethod (Data (0x00, 0x01, 0x38, 0x7F, 0x75, 0x34), 6);
 
