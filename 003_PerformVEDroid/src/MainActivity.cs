@@ -104,10 +104,8 @@ Android.Hardware.Usb.UsbManager.ActionUsbAccessoryAttached }),
 								reader.BaseStream.CopyTo(writer.BaseStream);
 							}
 						}
-						// The folder is recovered by removing the filename from the full path;
-						// Replace removes every occurrence, so a folder name containing the
-						// filename text is altered too.
-						ImportedFile importedFile = new ImportedFile(filename, importPath, importPath.Replace(filename, ""), extension, tabValue);
+						// The folder is recovered by removing the filename from the end of the full path.
+						ImportedFile importedFile = new ImportedFile(filename, importPath, importPath.Remove(importPath.Length - filename.Length), extension, tabValue);
 						// importSuccess must be assigned before the picker is launched.
 						importSuccess(importedFile);
 					} else {
