@@ -97,8 +97,8 @@ namespace Com.Telretix.Tcmidilibrary {
 		public const sbyte MetatypeChannelprefix = (sbyte) 32;
 		[Register ("METATYPE_CNOTICE")]
 		public const sbyte MetatypeCnotice = (sbyte) 2;
-		[Register ("METATYPE_CUEPObyte")]
-		public const sbyte METATYPECUEPObyte = (sbyte) 7;
+		[Register ("METATYPE_CUEPOINT")]
+		public const sbyte MetatypeCuepoint = (sbyte) 7;
 		[Register ("METATYPE_ENDOFTRACK")]
 		public const sbyte MetatypeEndoftrack = (sbyte) 47;
 		[Register ("METATYPE_INSTRNAME")]
@@ -185,8 +185,8 @@ namespace Com.Telretix.Tcmidilibrary {
 		public const sbyte MidiPolypress = (sbyte) -96;
 		[Register ("MIDI_PRGCHANGE")]
 		public const sbyte MidiPrgchange = (sbyte) -64;
-		[Register ("MIDI_SONGPOSPObyteER")]
-		public const sbyte MIDISONGPOSPObyteER = (sbyte) -14;
+		[Register ("MIDI_SONGPOSPOINTER")]
+		public const sbyte MidiSongpospointer = (sbyte) -14;
 		[Register ("MIDI_SONGSELECT")]
 		public const sbyte MidiSongselect = (sbyte) -13;
 		[Register ("MIDI_START")]
@@ -264,8 +264,8 @@ namespace Com.Telretix.Tcmidilibrary {
 		public const sbyte ModelidPingdyn = (sbyte) 86;
 		[Register ("MODELID_PREFECT")]
 		public const sbyte ModelidPrefect = (sbyte) 73;
-		[Register ("MODELID_QUbyteET")]
-		public const sbyte MODELIDQUbyteET = (sbyte) 77;
+		[Register ("MODELID_QUINTET")]
+		public const sbyte ModelidQuintet = (sbyte) 77;
 		[Register ("MODELID_REVERB4000")]
 		public const sbyte ModelidReverb4000 = (sbyte) 81;
 		[Register ("MODELID_SMC24")]
@@ -327,8 +327,8 @@ namespace Com.Telretix.Tcmidilibrary {
 		public const sbyte ModelidWorkstationEx = (sbyte) 54;
 		[Register ("MODELID_YUKON")]
 		public const sbyte ModelidYukon = (sbyte) 75;
-		[Register ("MODELID_byteONATOR")]
-		public const sbyte MODELIDByteONATOR = (sbyte) 67;
+		[Register ("MODELID_INTONATOR")]
+		public const sbyte ModelidIntonator = (sbyte) 67;
 		/// <summary>
 		/// This model id is 115, which is 0x73. The PERFORM_V sizes below are specific to it.
 		/// </summary>
@@ -403,12 +403,12 @@ namespace Com.Telretix.Tcmidilibrary {
 		/// SXID2 values are second sub-ids and only make sense under a specific SXID1. This is why
 		/// 1 and 2 are reused several times.
 		/// </summary>
-		[Register ("SXID2_CUEPObyteS")]
-		public const sbyte SXID2CUEPObyteS = (sbyte) 11;
-		[Register ("SXID2_CUEPObyteSX")]
-		public const sbyte SXID2CUEPObyteSX = (sbyte) 12;
-		[Register ("SXID2_DELETECUEPObyte")]
-		public const sbyte SXID2DELETECUEPObyte = (sbyte) 13;
+		[Register ("SXID2_CUEPOINTS")]
+		public const sbyte Sxid2Cuepoints = (sbyte) 11;
+		[Register ("SXID2_CUEPOINTSX")]
+		public const sbyte Sxid2Cuepointsx = (sbyte) 12;
+		[Register ("SXID2_DELETECUEPOINT")]
+		public const sbyte Sxid2Deletecuepoint = (sbyte) 13;
 		[Register ("SXID2_DELETEEVENTSTART")]
 		public const sbyte Sxid2Deleteeventstart = (sbyte) 9;
 		[Register ("SXID2_DELETEEVENTSTOP")]
@@ -431,14 +431,14 @@ namespace Com.Telretix.Tcmidilibrary {
 		public const sbyte Sxid2Eventstop = (sbyte) 6;
 		[Register ("SXID2_EVENTSTOPX")]
 		public const sbyte Sxid2Eventstopx = (sbyte) 8;
-		[Register ("SXID2_LOOPPObyteSREQ")]
-		public const sbyte SXID2LOOPPObyteSREQ = (sbyte) 2;
+		[Register ("SXID2_LOOPPOINTSREQ")]
+		public const sbyte Sxid2Looppointsreq = (sbyte) 2;
 		[Register ("SXID2_MTCFULLMESSAGE")]
 		public const sbyte Sxid2Mtcfullmessage = (sbyte) 1;
 		[Register ("SXID2_MTCUSERBITS")]
 		public const sbyte Sxid2Mtcuserbits = (sbyte) 2;
-		[Register ("SXID2_MULTILOOPPObyteS")]
-		public const sbyte SXID2MULTILOOPPObyteS = (sbyte) 1;
+		[Register ("SXID2_MULTILOOPPOINTS")]
+		public const sbyte Sxid2Multilooppoints = (sbyte) 1;
 		[Register ("SXID2_PUNCHIN")]
 		public const sbyte Sxid2Punchin = (sbyte) 1;
 		[Register ("SXID2_PUNCHOUT")]
