@@ -7,6 +7,7 @@ using PerformVE.Droid;
 
 using Xamarin.Forms;
 using static PerformVE.Constants;
+using static Com.Telretix.Tcmidilibrary.Constants;
 using System.IO;
 
 [assembly: Xamarin.Forms.Dependency (typeof (Midi_Android))]
@@ -24,22 +25,22 @@ namespace PerformVE.Droid
         {
             // Calling startMidi again creates a new manager and repeats these subscriptions.
             manager = new MidiConnectionManager(global::Xamarin.Forms.Forms.Context);
-            manager.CommunicateWithDevice( 1, 56, 117, 0, true, true );
+            manager.CommunicateWithDevice( Manu1Garmenex, Manu2Garmenex, 117, 0, true, true );
             manager.RegisterConnectionInterface(this);
             manager.RegisterMidiEventsInterface(this);
 
             DeviceReceivedPreset deviceReceivedPreset = new DeviceReceivedPreset();
             // ReceivedPreset and DeviceReceivedPreset report through MessagingCenter, so the
             // subscriptions below are where their results reach this class.
-            manager.AddSysexResponseFunction(127, 117, 52, 9, deviceReceivedPreset);
+            manager.AddSysexResponseFunction(SysexDeviceidAllunits, 117, SyxtypeNotification, NotificationLengthPv, deviceReceivedPreset);
 
             // Preset Values
             ReceivedPreset receivedPreset = new ReceivedPreset();
             // One ReceivedPreset instance is registered for three response signatures. The preset
             // and version payloads are told apart by the "PresetData" and "VersionData" messages.
-            manager.AddSysexResponseFunction(0, 117, 32, 30, receivedPreset);
-            manager.AddSysexResponseFunction(0, 117, 33, 108, receivedPreset);
-            manager.AddSysexResponseFunction(0, 117, 126, 15, receivedPreset);
+            manager.AddSysexResponseFunction(0, 117, SyxtypePresetdata, PresetHeaderLengthPv, receivedPreset);
+            manager.AddSysexResponseFunction(0, 117, SyxtypePresetdatapart, PresetDataLengthPv, receivedPreset);
+            manager.AddSysexResponseFunction(0, 117, SxidInquire, SxidDeviceidLength, receivedPreset);
 
             // Each relay re-sends with Midi as the sender type, so the shared app subscribes to
             // Midi rather than to the response handler classes.
@@ -164,8 +165,6 @@ namespace PerformVE.Droid
 
         public void OnProgramChange(sbyte program)
         {
-            // The sbyte is reinterpreted as a byte, so negative values map to 128–255.
-            byte myValue = (byte)program;       // 0 - 255
         }
         #endregion
 
