@@ -47,8 +47,8 @@ namespace PerformVE.Droid
 			}
             // The incoming data has no F0 or F7, so both are added back here so the templates can
             // include them.
-            vector.InsertElementAt((Java.Lang.Object)0xF0, 0);  //Insert the sysex header byte
-            vector.Add((Java.Lang.Object)0xF7);  //Sysex end byte
+            vector.InsertElementAt(0xF0, 0);  //Insert the sysex header byte
+            vector.Add(0xF7);  //Sysex end byte
 
 
             //check it is the pressdata we are waiting for. 
@@ -88,14 +88,14 @@ namespace PerformVE.Droid
 			if(checkByteArray (vector, Constants.conformVersionTemplate))
 			{
                 //convert the arraylist into a byte array
-                var receivedPresetData = new byte[vector.Size()];
+                var receivedVersionData = new byte[vector.Size()];
                 for (int i = 0; i < vector.Size(); i++)
                 {
-                    receivedPresetData[i] = (byte)(int)vector.ElementAt(i);
+                    receivedVersionData[i] = (byte)(int)vector.ElementAt(i);
                 }
 
                 //notify the app that a message has been received from the device  
-                Xamarin.Forms.MessagingCenter.Send(this, "VersionData", receivedPresetData);
+                Xamarin.Forms.MessagingCenter.Send(this, "VersionData", receivedVersionData);
             }
 		}
 
