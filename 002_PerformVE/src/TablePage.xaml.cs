@@ -42,7 +42,6 @@ namespace PerformVE
 			TableView tableView = new TableView ();
 			TableSection section = new TableSection ();
 			tableView.Intent = TableIntent.Menu;
-			int i = 0;
 			for (var index = 0; index < labels.Length; index++) {
 				var layout = new StackLayout {
 					Orientation = StackOrientation.Horizontal, 
@@ -58,10 +57,9 @@ namespace PerformVE
 				viewCell.View = layout;
 				// The row index travels in AutomationId so the shared tap handler can find the
 				// matching label and URL.
-				viewCell.AutomationId = i.ToString ();
+				viewCell.AutomationId = index.ToString ();
 				viewCell.Tapped += OnViewCellTapped;
 				section.Add (viewCell);
-				i += 1;
 			}
 			TableRoot root = new TableRoot ();
 			tableView.Root = root;
