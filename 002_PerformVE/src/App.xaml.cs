@@ -9,7 +9,7 @@ namespace PerformVE
 			// Storage is initialized first because the launch count below reads and writes through
 			// it.
 			DependencyService.Get<FileSystem> ().initilize ();
-			if (Device.RuntimePlatform == "Android") {
+			if (Device.RuntimePlatform == Device.Android) {
 				DependencyService.Get<Midi> ().startMidi ();
 			}
 			// Each construction of App adds one to the stored launch count.
