@@ -48,7 +48,7 @@ namespace Com.Telretix.Tcmidilibrary {
 		{
 			// The class is fetched from the live instance rather than the static interface class,
 			// so method IDs resolve against the concrete Java implementation.
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			// The global ref in class_ref outlives this call; the local ref is dropped at once so
 			// repeated construction does not fill the JNI local reference table.
@@ -84,7 +84,7 @@ namespace Com.Telretix.Tcmidilibrary {
 			JValue* __args = stackalloc JValue [2];
 			__args [0] = new JValue (data);
 			__args [1] = new JValue (dataSize);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMessageResponseMethod_Ljava_util_Vector_I, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onMessageResponseMethod_Ljava_util_Vector_I, __args);
 		}
 
 		/// <summary>
@@ -138,7 +138,7 @@ namespace Com.Telretix.Tcmidilibrary {
 		{
 			// The concrete class of the wrapped object is used so that lookups made with class_ref
 			// find the implementation's own methods.
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -170,7 +170,7 @@ namespace Com.Telretix.Tcmidilibrary {
 			__args [1] = new JValue (manu1);
 			__args [2] = new JValue (manu2);
 			__args [3] = new JValue (productId);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMidiHardwareConnection_ZBBB, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onMidiHardwareConnection_ZBBB, __args);
 		}
 
 		static Delegate GetOnMidiVirtualConnection_ZHandler ()
@@ -192,7 +192,7 @@ namespace Com.Telretix.Tcmidilibrary {
 				id_onMidiVirtualConnection_Z = JNIEnv.GetMethodID (class_ref, "onMidiVirtualConnection", "(Z)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (connected);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMidiVirtualConnection_Z, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onMidiVirtualConnection_Z, __args);
 		}
 
 		static IntPtr java_class_ref = JNIEnv.FindClass ("com/telretix/tcmidilibrary/MidiConnectionEvents");
@@ -255,7 +255,7 @@ namespace Com.Telretix.Tcmidilibrary {
 
 		public IMidiEventsInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
@@ -282,7 +282,7 @@ namespace Com.Telretix.Tcmidilibrary {
 				id_onAfterTouch_B = JNIEnv.GetMethodID (class_ref, "onAfterTouch", "(B)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (b);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onAfterTouch_B, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onAfterTouch_B, __args);
 		}
 
 		static Delegate GetOnControlChange_IIBHandler ()
@@ -309,7 +309,7 @@ namespace Com.Telretix.Tcmidilibrary {
 			__args [0] = new JValue (channel);
 			__args [1] = new JValue (cc);
 			__args [2] = new JValue (value);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onControlChange_IIB, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onControlChange_IIB, __args);
 		}
 
 		static Delegate GetOnMidiTapHandler ()
@@ -334,7 +334,7 @@ namespace Com.Telretix.Tcmidilibrary {
 			if (id_onMidiTap == IntPtr.Zero)
 				id_onMidiTap = JNIEnv.GetMethodID (class_ref, "onMidiTap", "()V");
 			// The call has no JValue array because the "()V" signature takes no parameters.
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onMidiTap);
+			JNIEnv.CallVoidMethod (Handle, id_onMidiTap);
 		}
 
 		static Delegate GetOnNoteOff_IIBHandler ()
@@ -358,7 +358,7 @@ namespace Com.Telretix.Tcmidilibrary {
 			__args [0] = new JValue (channel);
 			__args [1] = new JValue (pitch);
 			__args [2] = new JValue (velocity);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onNoteOff_IIB, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onNoteOff_IIB, __args);
 		}
 
 		static Delegate GetOnNoteOn_IIBHandler ()
@@ -382,7 +382,7 @@ namespace Com.Telretix.Tcmidilibrary {
 			__args [0] = new JValue (channel);
 			__args [1] = new JValue (pitch);
 			__args [2] = new JValue (velocity);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onNoteOn_IIB, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onNoteOn_IIB, __args);
 		}
 
 		static Delegate GetOnPitchBend_IIBHandler ()
@@ -413,7 +413,7 @@ namespace Com.Telretix.Tcmidilibrary {
 			__args [0] = new JValue (channel);
 			__args [1] = new JValue (pitch);
 			__args [2] = new JValue (velocity);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onPitchBend_IIB, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onPitchBend_IIB, __args);
 		}
 
 		static Delegate GetOnProgramChange_BHandler ()
@@ -439,7 +439,7 @@ namespace Com.Telretix.Tcmidilibrary {
 				id_onProgramChange_B = JNIEnv.GetMethodID (class_ref, "onProgramChange", "(B)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (program);
-			JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_onProgramChange_B, __args);
+			JNIEnv.CallVoidMethod (Handle, id_onProgramChange_B, __args);
 		}
 
 		static IntPtr java_class_ref = JNIEnv.FindClass ("com/telretix/tcmidilibrary/MidiEvents");
@@ -508,20 +508,20 @@ namespace Com.Garmenex.Midimanager {
 		{
 			// A handle set before the body runs means the instance already has a Java peer, so no
 			// second object is created.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// A managed subclass needs its own Java callable wrapper type, so the instance is
 			// created by managed type rather than through BuildConfig's constructor ID.
-			if (((object) this).GetType () != typeof (BuildConfig)) {
+			if (GetType () != typeof (BuildConfig)) {
 				// TransferLocalRef lets the wrapper take over the local ref returned by
 				// StartCreateInstance and replace it with its own reference.
 				SetHandle (
-						JNIEnv.StartCreateInstance (((object) this).GetType (), "()V", Array.Empty<JValue> ()),
+						JNIEnv.StartCreateInstance (GetType (), "()V", Array.Empty<JValue> ()),
 						JniHandleOwnership.TransferLocalRef);
 				// Start and Finish are split so the handle is set before the Java constructor
 				// runs, letting calls made during construction find this wrapper.
-				JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V", Array.Empty<JValue> ());
+				JNIEnv.FinishCreateInstance (Handle, "()V", Array.Empty<JValue> ());
 				return;
 			}
 
@@ -534,7 +534,7 @@ namespace Com.Garmenex.Midimanager {
 					JniHandleOwnership.TransferLocalRef);
 			// The class and the constructor ID used here must be the same pair used by
 			// StartCreateInstance above.
-			JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, class_ref, id_ctor, Array.Empty<JValue> ());
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor, Array.Empty<JValue> ());
 		}
 	}
 }
