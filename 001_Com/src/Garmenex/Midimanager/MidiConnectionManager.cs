@@ -561,8 +561,7 @@ namespace Com.Garmenex.Midimanager
 			// The device is wrapped without taking ownership, because the reference belongs to the
 			// JNI caller.
 			MidiDeviceToCommunicateWith device = Java.Lang.Object.GetObject<MidiDeviceToCommunicateWith> (native_device, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.SetCommunicationWithDuplicate (device, duplicate, sendTo, receiveFrom);
-			return __ret;
+			return __this.SetCommunicationWithDuplicate (device, duplicate, sendTo, receiveFrom);
 		}
 
 		/// <summary>
@@ -579,13 +578,9 @@ namespace Com.Garmenex.Midimanager
 			__args [1] = new JValue (duplicate);
 			__args [2] = new JValue (sendTo);
 			__args [3] = new JValue (receiveFrom);
-			// The result is held in __ret so both dispatch paths share a single return.
-			bool __ret;
 			if (GetType () == ThresholdType)
-				__ret = JNIEnv.CallBooleanMethod (Handle, id_setCommunicationWithDuplicate_Lcom_garmenex_midimanager_MidiDeviceToCommunicateWith_IZZ, __args);
-			else
-				__ret = JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCommunicationWithDuplicate", "(Lcom/garmenex/midimanager/MidiDeviceToCommunicateWith;IZZ)Z"), __args);
-			return __ret;
+				return JNIEnv.CallBooleanMethod (Handle, id_setCommunicationWithDuplicate_Lcom_garmenex_midimanager_MidiDeviceToCommunicateWith_IZZ, __args);
+			return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCommunicationWithDuplicate", "(Lcom/garmenex/midimanager/MidiDeviceToCommunicateWith;IZZ)Z"), __args);
 		}
 
 		/// <summary>

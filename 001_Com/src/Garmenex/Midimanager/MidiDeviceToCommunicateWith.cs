@@ -275,8 +275,7 @@ namespace Com.Garmenex.Midimanager
 		{
 			var __this = global::Java.Lang.Object.GetObject<MidiDeviceToCommunicateWith> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string deviceKey = JNIEnv.GetString (native_deviceKey, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.GetReceiveSysexFrom (deviceKey);
-			return __ret;
+			return __this.GetReceiveSysexFrom (deviceKey);
 		}
 
 		static IntPtr id_getReceiveSysexFrom_Ljava_lang_String_;
@@ -290,12 +289,10 @@ namespace Com.Garmenex.Midimanager
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_deviceKey);
 
-				bool __ret;
 				if (GetType () == ThresholdType)
-					__ret = JNIEnv.CallBooleanMethod (Handle, id_getReceiveSysexFrom_Ljava_lang_String_, __args);
+					return JNIEnv.CallBooleanMethod (Handle, id_getReceiveSysexFrom_Ljava_lang_String_, __args);
 				else
-					__ret = JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getReceiveSysexFrom", "(Ljava/lang/String;)Z"), __args);
-				return __ret;
+					return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getReceiveSysexFrom", "(Ljava/lang/String;)Z"), __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_deviceKey);
 			}
@@ -313,8 +310,7 @@ namespace Com.Garmenex.Midimanager
 		{
 			var __this = global::Java.Lang.Object.GetObject<MidiDeviceToCommunicateWith> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string keyToCheck = JNIEnv.GetString (native_keyToCheck, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.IsConnected (keyToCheck);
-			return __ret;
+			return __this.IsConnected (keyToCheck);
 		}
 
 		static IntPtr id_isConnected_Ljava_lang_String_;
@@ -328,12 +324,10 @@ namespace Com.Garmenex.Midimanager
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_keyToCheck);
 
-				bool __ret;
 				if (GetType () == ThresholdType)
-					__ret = JNIEnv.CallBooleanMethod (Handle, id_isConnected_Ljava_lang_String_, __args);
+					return JNIEnv.CallBooleanMethod (Handle, id_isConnected_Ljava_lang_String_, __args);
 				else
-					__ret = JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isConnected", "(Ljava/lang/String;)Z"), __args);
-				return __ret;
+					return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "isConnected", "(Ljava/lang/String;)Z"), __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_keyToCheck);
 			}
@@ -502,8 +496,7 @@ namespace Com.Garmenex.Midimanager
 		{
 			var __this = global::Java.Lang.Object.GetObject<MidiDeviceToCommunicateWith> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			string keyToCheck = JNIEnv.GetString (native_keyToCheck, JniHandleOwnership.DoNotTransfer);
-			bool __ret = __this.ShouldSendSysexTo (keyToCheck);
-			return __ret;
+			return __this.ShouldSendSysexTo (keyToCheck);
 		}
 
 		static IntPtr id_shouldSendSysexTo_Ljava_lang_String_;
@@ -517,12 +510,10 @@ namespace Com.Garmenex.Midimanager
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (native_keyToCheck);
 
-				bool __ret;
 				if (GetType () == ThresholdType)
-					__ret = JNIEnv.CallBooleanMethod (Handle, id_shouldSendSysexTo_Ljava_lang_String_, __args);
+					return JNIEnv.CallBooleanMethod (Handle, id_shouldSendSysexTo_Ljava_lang_String_, __args);
 				else
-					__ret = JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "shouldSendSysexTo", "(Ljava/lang/String;)Z"), __args);
-				return __ret;
+					return JNIEnv.CallNonvirtualBooleanMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "shouldSendSysexTo", "(Ljava/lang/String;)Z"), __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_keyToCheck);
 			}
